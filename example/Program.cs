@@ -4,7 +4,7 @@ using UnityEngine;
 
 /// <summary>
 /// Does the engine's part: builds a scene, plays the steps given on the command line, then prints
-/// each live object and the saved prefs.
+/// each live object, whether the cursor is hidden, and the saved prefs.
 /// </summary>
 static class Program
 {
@@ -43,6 +43,7 @@ static class Program
 				+ ") rot " + Text(transform.eulerAngles.z) + " scale " + Text(transform.localScale.x)
 				+ (gameObject.activeSelf ? "" : " inactive"));
 		}
+		if (!Screen.showCursor) Console.WriteLine("cursor hidden");
 		Console.Write("prefs:");
 		foreach (var pref in Engine.Prefs) Console.Write(" " + pref.Key + "=" + pref.Value);
 		Console.WriteLine();
