@@ -659,7 +659,8 @@ public class Drag : MonoBehaviour
         }
 	}
 	/// <summary>
-	/// Shows the cursor again, including after a piece has snapped.
+	/// Shows the cursor again. A piece that snaps loses its Drag before the release, so OnDestroy
+	/// runs this too.
 	/// </summary>
 	void OnMouseUp()
 	{
@@ -673,4 +674,9 @@ public class Drag : MonoBehaviour
 
 
 	}		
+
+	void OnDestroy()
+	{
+		OnMouseUp();
+	}
 }

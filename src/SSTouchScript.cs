@@ -20,7 +20,7 @@ public class SSTouchScript : MonoBehaviour {
 		
 		if (Application.platform == RuntimePlatform.Android) {
 			
-			if(Input.GetKey(KeyCode.Escape)){
+			if(Input.GetKeyDown(KeyCode.Escape)){
 				Application.LoadLevel(GameManager.Instance.i_SceneNo);
 			}
 		}

@@ -173,7 +173,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// A destroyed object leaves the scene; its behaviours get OnDisable.
+		/// A destroyed object leaves the scene; its behaviours get OnDisable and OnDestroy.
 		/// </summary>
 		static void Remove(Object obj)
 		{
@@ -189,6 +189,7 @@ namespace UnityEngine
 			Component removed = (Component)obj;
 			removed.gameObject.components.Remove(removed);
 			if (removed is MonoBehaviour && removed.gameObject.activeSelf) removed.Call("OnDisable");
+			if (removed is MonoBehaviour) removed.Call("OnDestroy");
 			removed.destroyed = true;
 		}
 	}

@@ -98,11 +98,6 @@ namespace UnityEngine
 
 		public static Vector3 mousePosition { get; internal set; }
 
-		public static bool GetKey(KeyCode code)
-		{
-			return key == code;
-		}
-
 		public static bool GetKeyDown(KeyCode code)
 		{
 			return key == code;

@@ -53,7 +53,8 @@ public class DragTests : SceneTest
 		Engine.Press(450, 390);
 		Engine.Move(300, 300);
 		AssertAt(-1f, 0.6f, PositionOf("Shape0"));
-		Assert.NotNull(GameObject.Find("Shape0").GetComponent<Drag>());
+		bool up = false;
+		GameObject.Find("Shape0").GetComponent<Drag>().ActionUpEvent += () => up = true;
 
 		Engine.Move(170, 170);
 		GameObject piece = GameObject.Find("Shape0");
@@ -63,6 +64,8 @@ public class DragTests : SceneTest
 		Assert.Null(piece.GetComponent<Drag>());
 		Assert.Null(piece.GetComponent<BoxCollider>());
 		Assert.Equal(3, piece.GetComponent<Renderer>().sortingOrder);
+		Assert.True(Screen.showCursor);
+		Assert.True(up);
 	}
 
 	[Fact]
