@@ -229,12 +229,11 @@ namespace UnityEngine
 	/// </summary>
 	public class BoxCollider : Component
 	{
-		public Vector3 center;
 		public Vector3 size = new Vector3(1, 1, 1);
 
 		internal bool Holds(Vector3 point)
 		{
-			Vector3 middle = transform.position + center;
+			Vector3 middle = transform.position;
 			return Math.Abs(point.x - middle.x) <= size.x / 2 && Math.Abs(point.y - middle.y) <= size.y / 2;
 		}
 	}
