@@ -23,7 +23,7 @@ public class Splash : MonoBehaviour {
 	}
 
 
-	void complete(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2)
+	void complete(tk2dSpriteAnimator animator, tk2dSpriteAnimationClip clip)
 	{
 
 		iTween.RotateBy	(GameObject.Find ("Sp_Football"),iTween.Hash("amount",new Vector3 (0, 0, 0.5f),
