@@ -98,17 +98,9 @@ public class Utils
 
     public static void changeSpriteColor(tk2dSprite sprite, float rValue, float gValue, float bValue)
     {
-        float r = 0f;
-        float g = 0f;
-        float b = 0f;
-
         // Converts 0..255 to Unity's 0..1 range. Example: 247 gives about 0.969. The
         // three-argument Color sets alpha to 1.
-        r = rValue / 255f;
-        g = gValue / 255f;
-        b = bValue / 255f;
-
-        sprite.color = new Color(r, g, b);
+        sprite.color = new Color(rValue / 255f, gValue / 255f, bValue / 255f);
     }
 
     public static void Forward()
